@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Il2CppInterop.Runtime;
+using UnityEngine;
 using UnityEngine.Polybrush;
 using Il2CppGeneric = Il2CppSystem.Collections.Generic;
 
@@ -21,6 +22,20 @@ var edgeIndices = CommonEdge.ToList(edges.Cast<Il2CppGeneric.IEnumerable<CommonE
 Console.WriteLine($"CommonEdge.ToList: {string.Join(", ", Enumerable.Range(0, edgeIndices.Count).Select(i => edgeIndices[i]))}");
 var distinctIndices = CommonEdge.ToHashSet(edges.Cast<Il2CppGeneric.IEnumerable<CommonEdge>>());
 Console.WriteLine($"CommonEdge.ToHashSet: {distinctIndices.Count} indices, {string.Join(", ", Enumerable.Range(0, 9).Where(distinctIndices.Contains))}");
+
+// Jobs 1 to 3: a gradient becomes text and back, and is compared by content.
+var gradient = new Gradient
+{
+    colorKeys = [new GradientColorKey(new Color(1, 0, 0, 1), 0), new GradientColorKey(new Color(0, 0, 1, 1), 1)],
+    alphaKeys = [new GradientAlphaKey(1, 0), new GradientAlphaKey(0.5f, 1)],
+};
+string text = gradient.Serialize();
+Console.WriteLine($"GradientSerializer.Serialize: {text}");
+Console.WriteLine($"read back, same content: {GradientSerializer.Deserialize(text).CompareContentWith(gradient)}");
+var other = GradientSerializer.Deserialize(text);
+other.alphaKeys = [new GradientAlphaKey(1, 0), new GradientAlphaKey(0.25f, 1)];
+Console.WriteLine($"one alpha key differs, same content: {other.CompareContentWith(gradient)}");
+Console.WriteLine($"GradientSerializer.Deserialize(\"not a gradient\"): {GradientSerializer.Deserialize("not a gradient")?.ToString() ?? "null"}");
 
 static void Layout<T>() =>
     Console.WriteLine($"{typeof(T).Name}: native class found {Il2CppClassPointerStore<T>.NativeClassPtr != IntPtr.Zero}, {Unsafe.SizeOf<T>()} bytes");

@@ -27,6 +27,24 @@ public static class GradientSerializer
 
 	private static readonly IntPtr NativeMethodInfoPtr_CompareContentWith_Internal_Static_Boolean_GradientColorKey_GradientColorKey_0;
 
+	/// <summary>
+	/// The seven method pointers are resolved once here by metadata token, in declaration order. A
+	/// static class can't be a type argument of Il2CppClassPointerStore, so the class pointer is held
+	/// in a local.
+	/// </summary>
+	static GradientSerializer()
+	{
+		IntPtr nativeClassPtr = IL2CPP.GetIl2CppClass("Unity.Polybrush.dll", "UnityEngine.Polybrush", "GradientSerializer");
+		IL2CPP.il2cpp_runtime_class_init(nativeClassPtr);
+		NativeMethodInfoPtr_Serialize_Internal_Static_String_Gradient_0 = IL2CPP.GetIl2CppMethodByToken(nativeClassPtr, 100663355);
+		NativeMethodInfoPtr_Deserialize_Internal_Static_Gradient_String_0 = IL2CPP.GetIl2CppMethodByToken(nativeClassPtr, 100663356);
+		NativeMethodInfoPtr_Deserialize_Internal_Static_Boolean_String_byref_Gradient_0 = IL2CPP.GetIl2CppMethodByToken(nativeClassPtr, 100663357);
+		NativeMethodInfoPtr_TryParseColor_Private_Static_Boolean_String_byref_Color_0 = IL2CPP.GetIl2CppMethodByToken(nativeClassPtr, 100663358);
+		NativeMethodInfoPtr_CompareContentWith_Internal_Static_Boolean_Gradient_Gradient_0 = IL2CPP.GetIl2CppMethodByToken(nativeClassPtr, 100663359);
+		NativeMethodInfoPtr_CompareContentWith_Internal_Static_Boolean_GradientAlphaKey_GradientAlphaKey_0 = IL2CPP.GetIl2CppMethodByToken(nativeClassPtr, 100663360);
+		NativeMethodInfoPtr_CompareContentWith_Internal_Static_Boolean_GradientColorKey_GradientColorKey_0 = IL2CPP.GetIl2CppMethodByToken(nativeClassPtr, 100663361);
+	}
+
 	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 1180422, XrefRangeEnd = 1180456, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe static string Serialize(this Gradient gradient)
