@@ -4,6 +4,8 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Il2CppInterop.Runtime;
+using Il2CppInterop.Runtime.InteropTypes;
+using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using UnityEngine;
 using UnityEngine.Polybrush;
 using Il2CppGeneric = Il2CppSystem.Collections.Generic;
@@ -19,9 +21,8 @@ var edges = new Il2CppGeneric.List<CommonEdge>();
 edges.Add(new CommonEdge { edge = new PolyEdge { x = 0, y = 1 }, common = new PolyEdge { x = 5, y = 6 } });
 edges.Add(new CommonEdge { edge = new PolyEdge { x = 1, y = 2 }, common = new PolyEdge { x = 7, y = 8 } });
 var edgeIndices = CommonEdge.ToList(edges.Cast<Il2CppGeneric.IEnumerable<CommonEdge>>());
-Console.WriteLine($"CommonEdge.ToList: {string.Join(", ", Enumerable.Range(0, edgeIndices.Count).Select(i => edgeIndices[i]))}");
-var distinctIndices = CommonEdge.ToHashSet(edges.Cast<Il2CppGeneric.IEnumerable<CommonEdge>>());
-Console.WriteLine($"CommonEdge.ToHashSet: {distinctIndices.Count} indices, {string.Join(", ", Enumerable.Range(0, 9).Where(distinctIndices.Contains))}");
+Console.WriteLine($"CommonEdge.ToList: {Text<int>(edgeIndices)}");
+Console.WriteLine($"CommonEdge.ToHashSet: {Text<int>(CommonEdge.ToHashSet(edges.Cast<Il2CppGeneric.IEnumerable<CommonEdge>>()))}");
 
 // Jobs 1 to 3: a gradient becomes text and back, and is compared by content.
 var gradient = new Gradient
@@ -36,6 +37,35 @@ var other = GradientSerializer.Deserialize(text);
 other.alphaKeys = [new GradientAlphaKey(1, 0), new GradientAlphaKey(0.25f, 1)];
 Console.WriteLine($"one alpha key differs, same content: {other.CompareContentWith(gradient)}");
 Console.WriteLine($"GradientSerializer.Deserialize(\"not a gradient\"): {GradientSerializer.Deserialize("not a gradient")?.ToString() ?? "null"}");
+
+// Jobs 6 to 12: Util's helpers on native arrays, lists and game objects.
+var numbers = new Il2CppStructArray<int>([1, 2, 3]);
+var copy = Util.Duplicate<int>(numbers);
+copy[0] = 10;
+Console.WriteLine($"Util.Duplicate: the copy after a write {Text<int>(copy)}, the original {Text<int>(numbers)}");
+Console.WriteLine($"Util.ToString: \"{Text<int>(numbers)}\", of an empty list \"{Text<int>(new Il2CppGeneric.List<int>())}\"");
+var lists = new Il2CppGeneric.List<Il2CppGeneric.List<int>>();
+foreach (int[] group in new[] { new[] { 0, 3 }, new[] { 1, 2 } })
+{
+    var list = new Il2CppGeneric.List<int>();
+    foreach (int item in group)
+        list.Add(item);
+    lists.Add(list);
+}
+var lookup = lists.GetCommonLookup();
+Console.WriteLine($"Util.GetCommonLookup of lists {{{{0, 3}}, {{1, 2}}}}: {string.Join(", ", new[] { 0, 3, 1, 2 }.Select(i => $"{i}->{lookup[i]}"))}");
+var arrays = new Il2CppReferenceArray<Il2CppArrayBase<int>>([new Il2CppStructArray<int>([4, 5]), new Il2CppStructArray<int>([6])]);
+var arrayLookup = arrays.GetCommonLookup();
+Console.WriteLine($"Util.GetCommonLookup of arrays {{{{4, 5}}, {{6}}}}: {string.Join(", ", new[] { 4, 5, 6 }.Select(i => $"{i}->{arrayLookup[i]}"))}");
+foreach (string name in new[] { "Cube", "copyCube", "copy9Cube" })
+    Console.WriteLine($"Util.IncrementPrefix(\"copy\", \"{name}\"): {Util.IncrementPrefix("copy", name)}");
+var cube = new GameObject("Cube", new Mesh { name = "CubeMesh" }, [new Material { name = "Red" }, new Material { name = "Blue" }]);
+var bare = new GameObject("Bare");
+var materials = cube.GetMaterials();
+Console.WriteLine($"Util.GetMaterials: {string.Join(", ", Enumerable.Range(0, materials.Count).Select(i => materials[i].name))}; of a bare object: {(bare.GetMaterials() == null ? "null" : "a list")}");
+Console.WriteLine($"Util.GetMesh: {cube.GetMesh().name}; of a bare object: {(bare.GetMesh() == null ? "null" : "a mesh")}");
+
+static string Text<T>(Il2CppObjectBase sequence) => sequence.Cast<Il2CppGeneric.IEnumerable<T>>().ToString(", ");
 
 static void Layout<T>() =>
     Console.WriteLine($"{typeof(T).Name}: native class found {Il2CppClassPointerStore<T>.NativeClassPtr != IntPtr.Zero}, {Unsafe.SizeOf<T>()} bytes");

@@ -33,6 +33,30 @@ namespace UnityEngine.Polybrush
         private static readonly nint NativeMethodInfoPtr_GetMaterials_Internal_Static_List_1_Material_GameObject_0;
         private static readonly nint NativeMethodInfoPtr_GetMesh_Internal_Static_Mesh_GameObject_0;
 
+        /// <summary>
+        /// The files hold no tokens for these methods, so each is resolved once here by name and by
+        /// its parameters' native type names. A static class can't be a type argument of
+        /// Il2CppClassPointerStore, so the class pointer is held in a local.
+        /// </summary>
+        static Util()
+        {
+            nint nativeClassPtr = IL2CPP.GetIl2CppClass("Unity.Polybrush.dll", "UnityEngine.Polybrush", "Util");
+            IL2CPP.il2cpp_runtime_class_init(nativeClassPtr);
+            NativeMethodInfoPtr_Fill_Internal_Static_Il2CppArrayBase_1_T_T_Int32_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, true, "Fill", "T[]", "T", "System.Int32");
+            NativeMethodInfoPtr_Fill_Internal_Static_Il2CppArrayBase_1_T_Func_2_Int32_T_Int32_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, true, "Fill", "T[]", "System.Func<System.Int32,T>", "System.Int32");
+            NativeMethodInfoPtr_Duplicate_Internal_Static_Il2CppArrayBase_1_T_Il2CppArrayBase_1_T_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, true, "Duplicate", "T[]", "T[]");
+            NativeMethodInfoPtr_ToString_Internal_Static_String_IEnumerable_1_T_String_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, true, "ToString", "System.String", "System.Collections.Generic.IEnumerable<T>", "System.String");
+            NativeMethodInfoPtr_ClampAnimationKeys_Public_Static_AnimationCurve_AnimationCurve_Single_Single_Single_Single_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, false, "ClampAnimationKeys", "UnityEngine.AnimationCurve", "UnityEngine.AnimationCurve", "System.Single", "System.Single", "System.Single", "System.Single");
+            NativeMethodInfoPtr_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_List_1_List_1_T_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, true, "GetCommonLookup", "System.Collections.Generic.Dictionary<T,System.Int32>", "System.Collections.Generic.List<System.Collections.Generic.List<T>>");
+            NativeMethodInfoPtr_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_Il2CppReferenceArray_1_Il2CppArrayBase_1_T_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, true, "GetCommonLookup", "System.Collections.Generic.Dictionary<T,System.Int32>", "T[][]");
+            NativeMethodInfoPtr_Lerp_Internal_Static_Color_Color_Color_ColorMask_Single_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, false, "Lerp", "UnityEngine.Color", "UnityEngine.Color", "UnityEngine.Color", "UnityEngine.Polybrush.ColorMask", "System.Single");
+            NativeMethodInfoPtr_Lerp_Internal_Static_Color32_Color32_Color32_Single_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, false, "Lerp", "UnityEngine.Color32", "UnityEngine.Color32", "UnityEngine.Color32", "System.Single");
+            NativeMethodInfoPtr_IsValid_Internal_Static_Boolean_T_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, true, "IsValid", "System.Boolean", "T");
+            NativeMethodInfoPtr_IncrementPrefix_Internal_Static_String_String_String_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, false, "IncrementPrefix", "System.String", "System.String", "System.String");
+            NativeMethodInfoPtr_GetMaterials_Internal_Static_List_1_Material_GameObject_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, false, "GetMaterials", "System.Collections.Generic.List<UnityEngine.Material>", "UnityEngine.GameObject");
+            NativeMethodInfoPtr_GetMesh_Internal_Static_Mesh_GameObject_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, false, "GetMesh", "UnityEngine.Mesh", "UnityEngine.GameObject");
+        }
+
         [CallerCount(0)]
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 1181850, XrefRangeEnd = 1181854, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public static unsafe Il2CppArrayBase<T> Duplicate<T>(Il2CppArrayBase<T> array)
@@ -159,42 +183,78 @@ namespace UnityEngine.Polybrush
         }
 
         /// <summary>
-        /// Each store holds one pointer per closed type T; a pointer left at zero means that
-        /// instantiation was never resolved.
+        /// Each store holds one pointer per closed type T, resolved in its static constructor from the
+        /// open method and T's native class; a pointer left at zero means that instantiation could not
+        /// be resolved.
         /// </summary>
         private sealed class MethodInfoStoreGeneric_Fill_Internal_Static_Il2CppArrayBase_1_T_T_Int32_0<T>
         {
             internal static nint Pointer;
+
+            static MethodInfoStoreGeneric_Fill_Internal_Static_Il2CppArrayBase_1_T_T_Int32_0()
+            {
+                Pointer = IL2CPP.MakeGenericMethod(NativeMethodInfoPtr_Fill_Internal_Static_Il2CppArrayBase_1_T_T_Int32_0, Il2CppClassPointerStore<T>.NativeClassPtr);
+            }
         }
 
         private sealed class MethodInfoStoreGeneric_Fill_Internal_Static_Il2CppArrayBase_1_T_Func_2_Int32_T_Int32_0<T>
         {
             internal static nint Pointer;
+
+            static MethodInfoStoreGeneric_Fill_Internal_Static_Il2CppArrayBase_1_T_Func_2_Int32_T_Int32_0()
+            {
+                Pointer = IL2CPP.MakeGenericMethod(NativeMethodInfoPtr_Fill_Internal_Static_Il2CppArrayBase_1_T_Func_2_Int32_T_Int32_0, Il2CppClassPointerStore<T>.NativeClassPtr);
+            }
         }
 
         private sealed class MethodInfoStoreGeneric_Duplicate_Internal_Static_Il2CppArrayBase_1_T_Il2CppArrayBase_1_T_0<T>
         {
             internal static nint Pointer;
+
+            static MethodInfoStoreGeneric_Duplicate_Internal_Static_Il2CppArrayBase_1_T_Il2CppArrayBase_1_T_0()
+            {
+                Pointer = IL2CPP.MakeGenericMethod(NativeMethodInfoPtr_Duplicate_Internal_Static_Il2CppArrayBase_1_T_Il2CppArrayBase_1_T_0, Il2CppClassPointerStore<T>.NativeClassPtr);
+            }
         }
 
         private sealed class MethodInfoStoreGeneric_ToString_Internal_Static_String_IEnumerable_1_T_String_0<T>
         {
             internal static nint Pointer;
+
+            static MethodInfoStoreGeneric_ToString_Internal_Static_String_IEnumerable_1_T_String_0()
+            {
+                Pointer = IL2CPP.MakeGenericMethod(NativeMethodInfoPtr_ToString_Internal_Static_String_IEnumerable_1_T_String_0, Il2CppClassPointerStore<T>.NativeClassPtr);
+            }
         }
 
         private sealed class MethodInfoStoreGeneric_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_List_1_List_1_T_0<T>
         {
             internal static nint Pointer;
+
+            static MethodInfoStoreGeneric_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_List_1_List_1_T_0()
+            {
+                Pointer = IL2CPP.MakeGenericMethod(NativeMethodInfoPtr_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_List_1_List_1_T_0, Il2CppClassPointerStore<T>.NativeClassPtr);
+            }
         }
 
         private sealed class MethodInfoStoreGeneric_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_Il2CppReferenceArray_1_Il2CppArrayBase_1_T_0<T>
         {
             internal static nint Pointer;
+
+            static MethodInfoStoreGeneric_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_Il2CppReferenceArray_1_Il2CppArrayBase_1_T_0()
+            {
+                Pointer = IL2CPP.MakeGenericMethod(NativeMethodInfoPtr_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_Il2CppReferenceArray_1_Il2CppArrayBase_1_T_0, Il2CppClassPointerStore<T>.NativeClassPtr);
+            }
         }
 
         private sealed class MethodInfoStoreGeneric_IsValid_Internal_Static_Boolean_T_0<T>
         {
             internal static nint Pointer;
+
+            static MethodInfoStoreGeneric_IsValid_Internal_Static_Boolean_T_0()
+            {
+                Pointer = IL2CPP.MakeGenericMethod(NativeMethodInfoPtr_IsValid_Internal_Static_Boolean_T_0, Il2CppClassPointerStore<T>.NativeClassPtr);
+            }
         }
     }
 }

@@ -24,6 +24,46 @@ public static unsafe partial class Native
             .Add(100663355, "Serialize", (m, self, args) => NewString(Serialize(Get<GradientData>(args[0]))))
             .Add(100663356, "Deserialize", (m, self, args) => Deserialize(StringOf(args[0])) is GradientData gradient ? New(gradient) : IntPtr.Zero)
             .Add(100663359, "CompareContentWith", (m, self, args) => Box(SameKeys(Get<GradientData>(args[0]), Get<GradientData>(args[1]))));
+        AddClass(Assembly, Namespace, "Util")
+            .Add(true, "Duplicate", "T[]", "T[]", (m, self, args) => New(Get<byte[][]>(args[0]).Clone()))
+            .Add(true, "ToString", "System.String", "System.Collections.Generic.IEnumerable<T>,System.String",
+                (m, self, args) => NewString(string.Join(StringOf(args[1]), Sequence(args[0]).Select(m.TypeArgument.Text))))
+            .Add(true, "GetCommonLookup", "System.Collections.Generic.Dictionary<T,System.Int32>", "System.Collections.Generic.List<System.Collections.Generic.List<T>>", CommonLookup)
+            .Add(true, "GetCommonLookup", "System.Collections.Generic.Dictionary<T,System.Int32>", "T[][]", CommonLookup)
+            .Add(false, "IncrementPrefix", "System.String", "System.String,System.String",
+                (m, self, args) => NewString(IncrementPrefix(StringOf(args[0]), StringOf(args[1]))))
+            .Add(false, "GetMaterials", "System.Collections.Generic.List<UnityEngine.Material>", "UnityEngine.GameObject",
+                (m, self, args) => Get<GameObjectData>(args[0]).Materials is IntPtr[] materials ? New(materials.Select(ElementOf).ToList()) : IntPtr.Zero)
+            .Add(false, "GetMesh", "UnityEngine.Mesh", "UnityEngine.GameObject", (m, self, args) => Get<GameObjectData>(args[0]).Mesh);
+    }
+
+    /// <summary>A Dictionary from each item of a sequence of sequences to the index of the one that holds it.</summary>
+    private static IntPtr CommonLookup(NativeMethod method, IntPtr self, IntPtr* args)
+    {
+        var lookup = new Dictionary<byte[], byte[]>(ByContent.Comparer);
+        int index = 0;
+        foreach (byte[] list in Sequence(args[0]))
+        {
+            foreach (byte[] item in Sequence(PointerOf(list)))
+                lookup[item] = BitConverter.GetBytes(index);
+            index++;
+        }
+        return New(lookup);
+    }
+
+    /// <summary>
+    /// The prefix in front of a name that lacks it; otherwise the number right after the prefix,
+    /// where none counts as 0, raised by one.
+    /// </summary>
+    private static string IncrementPrefix(string prefix, string name)
+    {
+        if (!name.StartsWith(prefix, StringComparison.Ordinal))
+            return prefix + name;
+        int end = prefix.Length;
+        while (end < name.Length && char.IsAsciiDigit(name[end]))
+            end++;
+        int number = end > prefix.Length ? int.Parse(name[prefix.Length..end], CultureInfo.InvariantCulture) : 0;
+        return prefix + (number + 1) + name[end..];
     }
 
     /// <summary>Whether both hold equal color keys and equal alpha keys, in the same order.</summary>
