@@ -65,6 +65,21 @@ var materials = cube.GetMaterials();
 Console.WriteLine($"Util.GetMaterials: {string.Join(", ", Enumerable.Range(0, materials.Count).Select(i => materials[i].name))}; of a bare object: {(bare.GetMaterials() == null ? "null" : "a list")}");
 Console.WriteLine($"Util.GetMesh: {cube.GetMesh().name}; of a bare object: {(bare.GetMesh() == null ? "null" : "a mesh")}");
 
+// Jobs 13 to 15: a settings object of the game, made here, read through the interfaces it implements.
+IntPtr settings = NativeSide.Native.NewSettings("Assets/Brushes/");
+Console.WriteLine($"ICustomSettings.assetsFolder: {new ICustomSettings(settings).assetsFolder}; IValid.IsValid: {new IValid(settings).IsValid}");
+new IHasDefault(settings).SetDefaultValues();
+Console.WriteLine($"after IHasDefault.SetDefaultValues: {new ICustomSettings(settings).assetsFolder}");
+Console.WriteLine($"IValid.IsValid with an empty folder: {new IValid(NativeSide.Native.NewSettings("")).IsValid}");
+try
+{
+    _ = new ICustomSettings(IntPtr.Zero).assetsFolder;
+}
+catch (NullReferenceException e)
+{
+    Console.WriteLine($"a wrapper with a zero pointer throws before any native call: {e.Message}");
+}
+
 static string Text<T>(Il2CppObjectBase sequence) => sequence.Cast<Il2CppGeneric.IEnumerable<T>>().ToString(", ");
 
 static void Layout<T>() =>

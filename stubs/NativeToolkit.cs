@@ -35,7 +35,28 @@ public static unsafe partial class Native
             .Add(false, "GetMaterials", "System.Collections.Generic.List<UnityEngine.Material>", "UnityEngine.GameObject",
                 (m, self, args) => Get<GameObjectData>(args[0]).Materials is IntPtr[] materials ? New(materials.Select(ElementOf).ToList()) : IntPtr.Zero)
             .Add(false, "GetMesh", "UnityEngine.Mesh", "UnityEngine.GameObject", (m, self, args) => Get<GameObjectData>(args[0]).Mesh);
+        // An interface's methods are abstract: only the implementing class's own method has a body.
+        AddClass(Assembly, Namespace, "ICustomSettings").Add(100663362, "get_assetsFolder", null);
+        AddClass(Assembly, Namespace, "IHasDefault").Add(100663363, "SetDefaultValues", null);
+        AddClass(Assembly, Namespace, "IValid").Add(100663364, "get_IsValid", null);
     }
+
+    /// <summary>The folder that SetDefaultValues puts a settings object back to.</summary>
+    public const string DefaultAssetsFolder = "Assets/";
+
+    /// <summary>A settings class of the game, which implements ICustomSettings, IHasDefault and IValid.</summary>
+    private static readonly NativeClass SettingsClass = new NativeClass($"{Namespace}.Settings")
+        .Add("get_assetsFolder", "get_assetsFolder", (m, self, args) => NewString(Get<Settings>(self).AssetsFolder))
+        .Add("SetDefaultValues", "SetDefaultValues", (m, self, args) => { Get<Settings>(self).AssetsFolder = DefaultAssetsFolder; return IntPtr.Zero; })
+        .Add("get_IsValid", "get_IsValid", (m, self, args) => Box(!string.IsNullOrEmpty(Get<Settings>(self).AssetsFolder)));
+
+    private sealed class Settings(string assetsFolder) : NativeInstance(SettingsClass)
+    {
+        public string AssetsFolder = assetsFolder;
+    }
+
+    /// <summary>A new native settings object with the given assets folder, as the game makes one.</summary>
+    public static IntPtr NewSettings(string assetsFolder) => New(new Settings(assetsFolder));
 
     /// <summary>A Dictionary from each item of a sequence of sequences to the index of the one that holds it.</summary>
     private static IntPtr CommonLookup(NativeMethod method, IntPtr self, IntPtr* args)
