@@ -16,14 +16,6 @@ Layout<CommonEdge>();
 Layout<MirrorSettings>();
 Layout<PolyEdge>();
 
-// Jobs 4 and 5: edges (0,1) and (1,2) share vertex 1; their common indices are others.
-var edges = new Il2CppGeneric.List<CommonEdge>();
-edges.Add(new CommonEdge { edge = new PolyEdge { x = 0, y = 1 }, common = new PolyEdge { x = 5, y = 6 } });
-edges.Add(new CommonEdge { edge = new PolyEdge { x = 1, y = 2 }, common = new PolyEdge { x = 7, y = 8 } });
-var edgeIndices = CommonEdge.ToList(edges.Cast<Il2CppGeneric.IEnumerable<CommonEdge>>());
-Console.WriteLine($"CommonEdge.ToList: {Text<int>(edgeIndices)}");
-Console.WriteLine($"CommonEdge.ToHashSet: {Text<int>(CommonEdge.ToHashSet(edges.Cast<Il2CppGeneric.IEnumerable<CommonEdge>>()))}");
-
 // Jobs 1 to 3: a gradient becomes text and back, and is compared by content.
 var gradient = new Gradient
 {
@@ -37,6 +29,14 @@ var other = GradientSerializer.Deserialize(text);
 other.alphaKeys = [new GradientAlphaKey(1, 0), new GradientAlphaKey(0.25f, 1)];
 Console.WriteLine($"one alpha key differs, same content: {other.CompareContentWith(gradient)}");
 Console.WriteLine($"GradientSerializer.Deserialize(\"not a gradient\"): {GradientSerializer.Deserialize("not a gradient")?.ToString() ?? "null"}");
+
+// Jobs 4 and 5: edges (0,1) and (1,2) share vertex 1; their common indices are others.
+var edges = new Il2CppGeneric.List<CommonEdge>();
+edges.Add(new CommonEdge { edge = new PolyEdge { x = 0, y = 1 }, common = new PolyEdge { x = 5, y = 6 } });
+edges.Add(new CommonEdge { edge = new PolyEdge { x = 1, y = 2 }, common = new PolyEdge { x = 7, y = 8 } });
+var edgeIndices = CommonEdge.ToList(edges.Cast<Il2CppGeneric.IEnumerable<CommonEdge>>());
+Console.WriteLine($"CommonEdge.ToList: {Text<int>(edgeIndices)}");
+Console.WriteLine($"CommonEdge.ToHashSet: {Text<int>(CommonEdge.ToHashSet(edges.Cast<Il2CppGeneric.IEnumerable<CommonEdge>>()))}");
 
 // Jobs 6 to 12: Util's helpers on native arrays, lists and game objects.
 var numbers = new Il2CppStructArray<int>([1, 2, 3]);
