@@ -1,5 +1,5 @@
-// The library's one short example and its start: each job runs through the bindings in src/ and the
-// stand-in in stubs/, on input made here.
+// The library's one short example and its start: each binding runs through src/ and the stand-in in
+// stubs/, on input made here.
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -10,13 +10,13 @@ using UnityEngine;
 using UnityEngine.Polybrush;
 using Il2CppGeneric = Il2CppSystem.Collections.Generic;
 
-// Job 16: each native value type finds its native class and keeps the native layout.
+// Each native value type finds its native class and keeps the native layout.
 Layout<ColorMask>();
 Layout<CommonEdge>();
 Layout<MirrorSettings>();
 Layout<PolyEdge>();
 
-// Jobs 1 to 3: a gradient becomes text and back, and is compared by content.
+// A gradient becomes text and back, and is compared by content.
 var gradient = new Gradient
 {
     colorKeys = [new GradientColorKey(new Color(1, 0, 0, 1), 0), new GradientColorKey(new Color(0, 0, 1, 1), 1)],
@@ -30,7 +30,7 @@ other.alphaKeys = [new GradientAlphaKey(1, 0), new GradientAlphaKey(0.25f, 1)];
 Console.WriteLine($"one alpha key differs, same content: {other.CompareContentWith(gradient)}");
 Console.WriteLine($"GradientSerializer.Deserialize(\"not a gradient\"): {GradientSerializer.Deserialize("not a gradient")?.ToString() ?? "null"}");
 
-// Jobs 4 and 5: edges (0,1) and (1,2) share vertex 1; their common indices are others.
+// Edges (0,1) and (1,2) share vertex 1; their common indices are others.
 var edges = new Il2CppGeneric.List<CommonEdge>();
 edges.Add(new CommonEdge { edge = new PolyEdge { x = 0, y = 1 }, common = new PolyEdge { x = 5, y = 6 } });
 edges.Add(new CommonEdge { edge = new PolyEdge { x = 1, y = 2 }, common = new PolyEdge { x = 7, y = 8 } });
@@ -38,7 +38,7 @@ var edgeIndices = CommonEdge.ToList(edges.Cast<Il2CppGeneric.IEnumerable<CommonE
 Console.WriteLine($"CommonEdge.ToList: {Text<int>(edgeIndices)}");
 Console.WriteLine($"CommonEdge.ToHashSet: {Text<int>(CommonEdge.ToHashSet(edges.Cast<Il2CppGeneric.IEnumerable<CommonEdge>>()))}");
 
-// Jobs 6 to 12: Util's helpers on native arrays, lists and game objects.
+// Util's helpers on native arrays, lists and game objects.
 var numbers = new Il2CppStructArray<int>([1, 2, 3]);
 var copy = Util.Duplicate<int>(numbers);
 copy[0] = 10;
@@ -65,7 +65,7 @@ var materials = cube.GetMaterials();
 Console.WriteLine($"Util.GetMaterials: {string.Join(", ", Enumerable.Range(0, materials.Count).Select(i => materials[i].name))}; of a bare object: {(bare.GetMaterials() == null ? "null" : "a list")}");
 Console.WriteLine($"Util.GetMesh: {cube.GetMesh().name}; of a bare object: {(bare.GetMesh() == null ? "null" : "a mesh")}");
 
-// Jobs 13 to 15: a settings object of the game, made here, read through the interfaces it implements.
+// A settings object of the game, made here, read through the interfaces it implements.
 IntPtr settings = NativeSide.Native.NewSettings("Assets/Brushes/");
 Console.WriteLine($"ICustomSettings.assetsFolder: {new ICustomSettings(settings).assetsFolder}; IValid.IsValid: {new IValid(settings).IsValid}");
 new IHasDefault(settings).SetDefaultValues();
