@@ -82,9 +82,7 @@ namespace UnityEngine.Polybrush
         public static unsafe string ToString<T>(this Il2CppGeneric.IEnumerable<T> enumerable, string delim)
         {
             nint* args = stackalloc nint[2];
-            // The cast means the sequence must be an IL2CPP-backed object; a purely managed
-            // enumerable cannot be passed.
-            args[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)enumerable);
+            args[0] = IL2CPP.Il2CppObjectBaseToPtr(enumerable);
             // The delimiter is copied into a native string for the call.
             args[1] = IL2CPP.ManagedStringToIl2Cpp(delim);
 
@@ -101,7 +99,7 @@ namespace UnityEngine.Polybrush
         public static unsafe Il2CppGeneric.Dictionary<T, int> GetCommonLookup<T>(this Il2CppGeneric.List<Il2CppGeneric.List<T>> lists)
         {
             nint* args = stackalloc nint[1];
-            args[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)lists);
+            args[0] = IL2CPP.Il2CppObjectBaseToPtr(lists);
 
             nint exception;
             nint result = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_List_1_List_1_T_0<T>.Pointer, (nint)0, (void**)args, out exception);
@@ -121,7 +119,7 @@ namespace UnityEngine.Polybrush
         public static unsafe Il2CppGeneric.Dictionary<T, int> GetCommonLookup<T>(this Il2CppReferenceArray<Il2CppArrayBase<T>> lists)
         {
             nint* args = stackalloc nint[1];
-            args[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)lists);
+            args[0] = IL2CPP.Il2CppObjectBaseToPtr(lists);
 
             nint exception;
             nint result = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_Il2CppReferenceArray_1_Il2CppArrayBase_1_T_0<T>.Pointer, (nint)0, (void**)args, out exception);
@@ -153,7 +151,7 @@ namespace UnityEngine.Polybrush
         public static unsafe Il2CppGeneric.List<Material> GetMaterials(this GameObject gameObject)
         {
             nint* args = stackalloc nint[1];
-            args[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)gameObject);
+            args[0] = IL2CPP.Il2CppObjectBaseToPtr(gameObject);
 
             nint exception;
             nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetMaterials_Internal_Static_List_1_Material_GameObject_0, (nint)0, (void**)args, out exception);
@@ -170,7 +168,7 @@ namespace UnityEngine.Polybrush
         public static unsafe Mesh GetMesh(this GameObject go)
         {
             nint* args = stackalloc nint[1];
-            args[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)go);
+            args[0] = IL2CPP.Il2CppObjectBaseToPtr(go);
 
             nint exception;
             nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetMesh_Internal_Static_Mesh_GameObject_0, (nint)0, (void**)args, out exception);
