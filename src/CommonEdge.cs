@@ -86,7 +86,7 @@ public struct CommonEdge
 		IntPtr* args = stackalloc IntPtr[1];
 		*args = IL2CPP.Il2CppObjectBaseToPtr(edges);
 		// A zero instance pointer is passed because the native method is static.
-		IntPtr il2CppMethodResult = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ToList_Internal_Static_List_1_Int32_IEnumerable_1_CommonEdge_0, (IntPtr)0, (void**)args, out var exc);
+		IntPtr il2CppMethodResult = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ToList_Internal_Static_List_1_Int32_IEnumerable_1_CommonEdge_0, IntPtr.Zero, (void**)args, out var exc);
 		// A native exception is rethrown as a managed one before the result is touched.
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// A zero native result becomes null instead of a wrapper around an empty pointer.
@@ -100,7 +100,7 @@ public struct CommonEdge
 		// As in ToList, a single slot carries the collection pointer to the static native call.
 		IntPtr* args = stackalloc IntPtr[1];
 		*args = IL2CPP.Il2CppObjectBaseToPtr(edges);
-		IntPtr il2CppMethodResult = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ToHashSet_Internal_Static_HashSet_1_Int32_IEnumerable_1_CommonEdge_0, (IntPtr)0, (void**)args, out var exc);
+		IntPtr il2CppMethodResult = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ToHashSet_Internal_Static_HashSet_1_Int32_IEnumerable_1_CommonEdge_0, IntPtr.Zero, (void**)args, out var exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// A zero native result maps to null; otherwise the pooled wrapper for the native set is
 		// returned.

@@ -52,7 +52,7 @@ public static class GradientSerializer
 		IntPtr* args = stackalloc IntPtr[1];
 		*args = IL2CPP.Il2CppObjectBaseToPtr(gradient);
 		// Any native exception is raised before the returned string pointer is converted.
-		IntPtr il2CppMethodResult = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Serialize_Internal_Static_String_Gradient_0, (IntPtr)0, (void**)args, out var exc);
+		IntPtr il2CppMethodResult = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Serialize_Internal_Static_String_Gradient_0, IntPtr.Zero, (void**)args, out var exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		return IL2CPP.Il2CppStringToManaged(il2CppMethodResult);
 	}
@@ -64,7 +64,7 @@ public static class GradientSerializer
 		// The managed string is copied into a native string, and the address of that single
 		// pointer serves as the argument array.
 		IntPtr nativeString = IL2CPP.ManagedStringToIl2Cpp(str);
-		IntPtr il2CppMethodResult = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Deserialize_Internal_Static_Gradient_String_0, (IntPtr)0, (void**)(&nativeString), out var exc);
+		IntPtr il2CppMethodResult = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Deserialize_Internal_Static_Gradient_String_0, IntPtr.Zero, (void**)(&nativeString), out var exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// A zero native result gives null rather than a wrapped Gradient.
 		return (il2CppMethodResult != IntPtr.Zero) ? Il2CppObjectPool.Get<Gradient>(il2CppMethodResult) : null;
@@ -79,7 +79,7 @@ public static class GradientSerializer
 		IntPtr* args = stackalloc IntPtr[2];
 		args[0] = IL2CPP.Il2CppObjectBaseToPtr(original);
 		args[1] = IL2CPP.Il2CppObjectBaseToPtr(compareWith);
-		IntPtr il2CppMethodResult = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_CompareContentWith_Internal_Static_Boolean_Gradient_Gradient_0, (IntPtr)0, (void**)args, out var exc);
+		IntPtr il2CppMethodResult = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_CompareContentWith_Internal_Static_Boolean_Gradient_Gradient_0, IntPtr.Zero, (void**)args, out var exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// The native bool comes back boxed, so it is unboxed and read as one byte.
 		return *(bool*)IL2CPP.il2cpp_object_unbox(il2CppMethodResult);

@@ -68,7 +68,7 @@ namespace UnityEngine.Polybrush
             nint exception;
             // The handle comes from the store closed over T, so each element type resolves its own
             // method instance.
-            nint result = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_Duplicate_Internal_Static_Il2CppArrayBase_1_T_Il2CppArrayBase_1_T_0<T>.Pointer, (nint)0, (void**)args, out exception);
+            nint result = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_Duplicate_Internal_Static_Il2CppArrayBase_1_T_Il2CppArrayBase_1_T_0<T>.Pointer, nint.Zero, (void**)args, out exception);
             // Turns a native exception into a managed throw before the result pointer is touched.
             Il2CppException.RaiseExceptionIfNecessary(exception);
 
@@ -87,7 +87,7 @@ namespace UnityEngine.Polybrush
             args[1] = IL2CPP.ManagedStringToIl2Cpp(delim);
 
             nint exception;
-            nint result = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_ToString_Internal_Static_String_IEnumerable_1_T_String_0<T>.Pointer, (nint)0, (void**)args, out exception);
+            nint result = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_ToString_Internal_Static_String_IEnumerable_1_T_String_0<T>.Pointer, nint.Zero, (void**)args, out exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
 
             // The joined text comes back as a native string and is converted to a managed one.
@@ -102,7 +102,7 @@ namespace UnityEngine.Polybrush
             args[0] = IL2CPP.Il2CppObjectBaseToPtr(lists);
 
             nint exception;
-            nint result = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_List_1_List_1_T_0<T>.Pointer, (nint)0, (void**)args, out exception);
+            nint result = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_List_1_List_1_T_0<T>.Pointer, nint.Zero, (void**)args, out exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
 
             // A zero pointer means the native side returned null, so null is returned rather than
@@ -122,7 +122,7 @@ namespace UnityEngine.Polybrush
             args[0] = IL2CPP.Il2CppObjectBaseToPtr(lists);
 
             nint exception;
-            nint result = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_Il2CppReferenceArray_1_Il2CppArrayBase_1_T_0<T>.Pointer, (nint)0, (void**)args, out exception);
+            nint result = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_GetCommonLookup_Internal_Static_Dictionary_2_T_Int32_Il2CppReferenceArray_1_Il2CppArrayBase_1_T_0<T>.Pointer, nint.Zero, (void**)args, out exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
 
             if (result == 0)
@@ -140,7 +140,7 @@ namespace UnityEngine.Polybrush
             args[1] = IL2CPP.ManagedStringToIl2Cpp(name);
 
             nint exception;
-            nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IncrementPrefix_Internal_Static_String_String_String_0, (nint)0, (void**)args, out exception);
+            nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IncrementPrefix_Internal_Static_String_String_String_0, nint.Zero, (void**)args, out exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
 
             return IL2CPP.Il2CppStringToManaged(result);
@@ -154,7 +154,7 @@ namespace UnityEngine.Polybrush
             args[0] = IL2CPP.Il2CppObjectBaseToPtr(gameObject);
 
             nint exception;
-            nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetMaterials_Internal_Static_List_1_Material_GameObject_0, (nint)0, (void**)args, out exception);
+            nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetMaterials_Internal_Static_List_1_Material_GameObject_0, nint.Zero, (void**)args, out exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
 
             if (result == 0)
@@ -171,7 +171,7 @@ namespace UnityEngine.Polybrush
             args[0] = IL2CPP.Il2CppObjectBaseToPtr(go);
 
             nint exception;
-            nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetMesh_Internal_Static_Mesh_GameObject_0, (nint)0, (void**)args, out exception);
+            nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetMesh_Internal_Static_Mesh_GameObject_0, nint.Zero, (void**)args, out exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
 
             if (result == 0)
