@@ -16,8 +16,8 @@ namespace UnityEngine.Polybrush
     public static class Util
     {
         /// <summary>
-        /// Method-info handles for non-generic targets; generic targets read their handle from the
-        /// per-T store classes below instead.
+        /// Method-info handles; a generic target's handle is its open method, and calls read the
+        /// handle closed over T from the per-T store classes below instead.
         /// </summary>
         private static readonly nint NativeMethodInfoPtr_Fill_Internal_Static_Il2CppArrayBase_1_T_T_Int32_0;
         private static readonly nint NativeMethodInfoPtr_Fill_Internal_Static_Il2CppArrayBase_1_T_Func_2_Int32_T_Int32_0;
