@@ -55,7 +55,7 @@ public static unsafe partial class Native
 
     static Native()
     {
-        AddClass("mscorlib.dll", "System", "Int32").Text = item => BitConverter.ToInt32(item).ToString();
+        AddClass("mscorlib.dll", "System", "Int32").Text = item => ValueOf<int>(item).ToString();
         AddToolkit();
     }
 

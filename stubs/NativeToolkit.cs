@@ -18,8 +18,8 @@ public static unsafe partial class Native
         AddClass(Assembly, Namespace, "MirrorSettings", "Axes", "Space");
         AddClass(Assembly, Namespace, "PolyEdge", "x", "y");
         AddClass(Assembly, Namespace, "CommonEdge", "edge", "common")
-            .Add(100663353, "ToList", (m, self, args) => New(EdgeIndices(args[0]).Select(BitConverter.GetBytes).ToList()))
-            .Add(100663354, "ToHashSet", (m, self, args) => New(new HashSet<byte[]>(EdgeIndices(args[0]).Select(BitConverter.GetBytes), ByContent.Comparer)));
+            .Add(100663353, "ToList", (m, self, args) => New(EdgeIndices(args[0]).Select(ElementOf<int>).ToList()))
+            .Add(100663354, "ToHashSet", (m, self, args) => New(new HashSet<byte[]>(EdgeIndices(args[0]).Select(ElementOf<int>), ByContent.Comparer)));
         AddClass(Assembly, Namespace, "GradientSerializer")
             .Add(100663355, "Serialize", (m, self, args) => NewString(Serialize(Get<GradientData>(args[0]))))
             .Add(100663356, "Deserialize", (m, self, args) => Deserialize(StringOf(args[0])) is GradientData gradient ? New(gradient) : IntPtr.Zero)
@@ -66,7 +66,7 @@ public static unsafe partial class Native
         foreach (byte[] list in Sequence(args[0]))
         {
             foreach (byte[] item in Sequence(PointerOf(list)))
-                lookup[item] = BitConverter.GetBytes(index);
+                lookup[item] = ElementOf<int>(index);
             index++;
         }
         return New(lookup);
